@@ -1,7 +1,7 @@
 #!/bin/bash
 # Builds the launcher, then runs its jobs under Mono with the stand-ins in stubs/.
 cd "$(dirname "$0")"
-dotnet build -v q -nologo src/Projects/ClickOnce/Launcher >/dev/null || exit 1
+dotnet build -v q -nologo src/Projects/ClickOnce/Launcher || exit 1
 export MONO_IOMAP=all MONO_TRACE_LISTENER=Console.Error PATH=$PWD/stubs:$PATH
 p=0 f=0 s="Fabrikam - Rule Manager.appref-ms"
 t() { # the output expected, then the launcher's arguments
