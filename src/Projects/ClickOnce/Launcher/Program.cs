@@ -17,9 +17,10 @@ namespace Launcher {
 						Trace.WriteLine(e.Message);
 					}
 				} else {
-					path = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + @"\" + company + @"\" + description + ".appref-ms";
+					path = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + @"\" + company + @"\" + suite + @"\" + description + ".appref-ms";
+					if (!File.Exists(path)) path = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + @"\" + company + @"\" + description + ".appref-ms";
 					if (File.Exists(path)) {
-						Process.Start(path, string.Join(" ", args));
+						Process.Start(path, "\"" + string.Join("\" \"", args) + "\"");
 						return;
 					}
 				}
