@@ -15,7 +15,7 @@ t "got argument x" install x
 t "installed /Fabrikam" install
 t "started /Fabrikam/$s 0"
 t "started /Fabrikam/$s 2 My Rules b" "My Rules" b
-mkdir "/Fabrikam/Rule Manager" && mv "/Fabrikam/$s" "/Fabrikam/Rule Manager/"
+mkdir "/Fabrikam/Rule Manager" && cp "/Fabrikam/$s" "/Fabrikam/Rule Manager/"
 t "started /Fabrikam/Rule Manager/$s 0"
 t "started /Fabrikam/Rule Manager/$s 1 a" a
 rm -rf /Fabrikam
